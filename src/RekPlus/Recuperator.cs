@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using RekPlus_AP;
+using RekMath = RekPlus_AP.RekMath_AP;
 
 namespace RekPlus
 {
