@@ -1903,11 +1903,10 @@ namespace RekPlus
 						calculateSt_FaceAirVelocity_supplyIn();
 						calculateSt_FaceAirVelocity_exhaustIn();
 
-						// The code is built from the unrounded value, so 749.6 mm is stored as 750
-						// but appears as "749.6" in Exchanger_CODE; for example, type 0 with a
-						// width of 750 gives "REK+23-750-22". The combi code always appends
-						// "-CXS".
-						Exchanger_CODE = Code_1 + Convert.ToString(value) + (Code_2);
+						// The code is built from the stored, rounded width, so 749.6 mm gives
+						// "750"; for example, type 0 with a width of 750 gives "REK+23-750-22".
+						// The combi code always appends "-CXS".
+						Exchanger_CODE = Code_1 + Convert.ToString(PackageWidth) + (Code_2);
 						Combi_Exchanger_CODE = Exchanger_CODE + "-CXS";
 					}
 					catch (DivideByZeroException e)
@@ -1927,14 +1926,12 @@ namespace RekPlus
 			get { return Row_rotor_depth; }
 			set
 			{
-				// The rotor depth is always stored, but any value above 300 caps PackageWidth, not
-				// the depth itself, at 300. The field is written directly, so the face velocities
-				// and exchanger code are not refreshed.
+				// The rotor depth is stored, and any value above 300 is capped at 300.
 				Row_rotor_depth= value;
 				//rotor je limitovany na 300mm vyska 
 				if (value > 300.0)
 				{
-					PackageWidth= 300.0;
+					Row_rotor_depth= 300.0;
 
 					try
 					{
@@ -2152,7 +2149,7 @@ namespace RekPlus
 
 		/// <summary>
 		/// This is an energy balance without condensation: the heat the water side gains equals the
-		/// heat the air side loses. WaterFlow in l/h is treated as kg/h, while the air mass flow is
+		/// heat the air side loses. WaterFlow in l/h is treated as kg/h and, like the air mass flow,
 		/// divided by 3600. Air1_in, Hustota_1 or cp1 at zero divides by zero; for doubles that
 		/// yields infinity or NaN, not an exception.
 		/// </summary>
@@ -2160,10 +2157,10 @@ namespace RekPlus
 		{
 			double T1_out;
 			double Air_density = Air1_in * Hustota_1 / 3600;
-			double vodak = WaterFlow;  //litry za hodinu, jinak na kilo je cislo stejne, je to jakoby kg
+			double vodak = WaterFlow / 3600;  //litry za hodinu, jinak na kilo je cislo stejne, je to jakoby kg
 			// For example, with T1_in 20, air flow 3600 and density 1.2 (1.2 kg/s), cp1 1000,
-			// water 1 with cp2 4186 and a 5 K rise, the result is 20 - 20930 / 1200, which is
-			// about 2.56.
+			// water 100 l/h with cp2 4186 and a 5 K rise, the result is 20 - 581.4 / 1200, which
+			// is about 19.516.
 			T1_out = T1_in - ((vodak * cp2 * (T2_out - T2_in)) / (Air_density * cp1));
 			return T1_out;
 		}
@@ -3374,10 +3371,9 @@ namespace RekPlus
 				else
 					airPressure = recuperator.airPressure;
 				if (recuperator.packageWidth <= 0) return false;
-				// The backing field is written directly, not through packageWidth, so
-				// Exchanger_CODE and Combi_Exchanger_CODE are not rebuilt here and the face
-				// velocities are not recalculated at this point.
-				PackageWidth = recuperator.packageWidth;
+				// The width goes through its setter, which rebuilds Exchanger_CODE and
+				// Combi_Exchanger_CODE and recalculates the face velocities.
+				packageWidth = recuperator.packageWidth;
 				// The four ui flags must be restored before the values they select, because each
 				// flag decides which side of a pair (actual or standard flow, absolute or relative
 				// humidity) is the input and which is derived.

@@ -98,7 +98,7 @@ namespace RekPlus_AP
             //Absolute humidity.
             AbsVlhkost = 1e5*(M/R) * pw/(T2_in+273.15);
             // Dividing by air density turns grams per cubic metre into grams per kilogram of air.
-            AbsVlhkost = AbsVlhkost / hustota * 1000;
+            AbsVlhkost = AbsVlhkost / hustota;
         }
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace RekPlus_AP
             double saturatedVaporPressure = CalculateSaturatedVaporPressure(dryBulbTemp);
             double partialVaporPressure = CalculatePartialVaporPressure(relativeHumidity, saturatedVaporPressure);
             double wetBulbTemp = dryBulbTemp;
-            int maxIterations = 100;
+            int maxIterations = 1000;
             int iteration = 0;
             while (iteration < maxIterations)
             {
@@ -460,7 +460,7 @@ namespace RekPlus_AP
                 {
                     break;
                 }
-                // A fixed step of 0.1 per kPa of error; if 100 iterations pass without getting
+                // A fixed step of 0.1 per kPa of error; if 1000 iterations pass without getting
                 // within 0.001 kPa, the last estimate is returned anyway.
                 wetBulbTemp = wetBulbTemp - (wetBulbPartialVaporPressure - partialVaporPressure) * 0.1;
                 iteration++;
