@@ -139,13 +139,13 @@ namespace RekPlus.Tests
 			rek.bypassMountingEdgeSize = (byte)BypassTypes_AP.B_moveable;
 			Assert.Equal("...-BP190-14-B", rek.bypassCode);
 
-			// face velocity 1500 / 3600 / (0.75 * 0.1338) rounds to 4.2; at 10 % the drop is
-			// about 1806 Pa, so 10 * 1.5 % of 750 = 112.5 mm, rounded up to 115
+			// face velocity 1500 / 3600 / (0.75 * 0.1338) rounds to 4.2; at 10 % (a depth of
+			// 0.075 m) the drop is about 4568 Pa, so 10 * 1.5 % of 750 = 112.5 mm, rounded up to 115
 			rek.airVolume_supplyIn = 1500;
-			rek.pressureDrop_supplyOut = 3000;
+			rek.pressureDrop_supplyOut = 5000;
 			rek.solve_bypassWidth();
 			Assert.Equal(190, rek.bypassWidth);
-			rek.pressureDrop_supplyOut = 300;
+			rek.pressureDrop_supplyOut = 3000;
 			rek.solve_bypassWidth();
 			Assert.Equal(115, rek.bypassWidth);
 

@@ -2107,9 +2107,9 @@ namespace RekPlus
 			for (int i = 10; i <= 35; i++)
 			{
 				dualvelw = ind_PV * 100 / i;
-				// packageWidth * i / 100 is passed in millimetres, while BB and CC are already in
-				// metres; density is fixed at 1002.
-				dp_bypsCL = dp_bypass(BB, CC, packageWidth * i / 100, dualvelw, 1002);
+				// packageWidth * i / 100 is in millimetres and is passed in metres like BB and CC;
+				// density is fixed at 1002.
+				dp_bypsCL = dp_bypass(BB, CC, packageWidth * i / 100 / 1000, dualvelw, 1002);
 				if (dp_bypsCL >= dp_bypss_demand)
 				{
 					//pokud vychazi 31 cm musim dat 32cm
