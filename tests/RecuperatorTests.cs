@@ -231,7 +231,7 @@ namespace RekPlus.Tests
 		}
 
 		[Fact]
-		public void SaveAndLoadRejectBadPathsAndTypes()
+		public void SaveAndLoadTakeEveryTypeAndRejectBadPathsAndTemperatures()
 		{
 			Recuperator rek = new Recuperator();
 			string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "rek.xml");
@@ -241,7 +241,15 @@ namespace RekPlus.Tests
 			string file = tempFile();
 			rek.type = 22;
 			Assert.True(rek.writeXml(file));
-			Assert.False(new Recuperator().readXml(file));
+			Recuperator loaded = new Recuperator();
+			Assert.True(loaded.readXml(file));
+			Assert.Equal(22, loaded.type);
+
+			// a rejected file is no longer held open, so it can be opened exclusively
+			rek.temperature_supplyIn = 250;
+			Assert.True(rek.writeXml(file));
+			Assert.False(loaded.readXml(file));
+			new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 
 			Assert.Throws<FileNotFoundException>(() => rek.readXml(Path.Combine(Path.GetDirectoryName(file), "none.xml")));
 		}

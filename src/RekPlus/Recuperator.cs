@@ -3318,10 +3318,9 @@ namespace RekPlus
 			try
 			{
 				System.Xml.Serialization.XmlSerializer writer = new System.Xml.Serialization.XmlSerializer(typeof(Recuperator));
-				System.IO.TextWriter sw = new System.IO.StreamWriter(file);
+				using System.IO.TextWriter sw = new System.IO.StreamWriter(file);
 				writer.Serialize(sw, this);
-				// The writer is closed only when Serialize succeeds; on an exception the
-				// StreamWriter stays open until finalization.
+				// The writer is also disposed when Serialize throws, so the file is not left open.
 				sw.Close();
 				return true;
 			}
@@ -3342,7 +3341,7 @@ namespace RekPlus
 		{
 			try
 			{
-				System.IO.FileStream fileStream = new System.IO.FileStream( file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read); 
+				using System.IO.FileStream fileStream = new System.IO.FileStream( file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read); 
 				System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(Recuperator));
 				System.Xml.XmlReaderSettings readerSettings = new System.Xml.XmlReaderSettings();
 				readerSettings.DtdProcessing = System.Xml.DtdProcessing.Ignore;
@@ -3350,11 +3349,10 @@ namespace RekPlus
 				// DTD processing is ignored and the resolver is null, so the reader resolves no
 				// external entities or DTDs while the file is parsed.
 				Recuperator recuperator = (Recuperator)serializer.Deserialize(System.Xml.XmlReader.Create(fileStream, readerSettings));
-				// Only type codes 0 to 19 are accepted on load, although the type setter maps many
-				// more codes (20 to 62, 100 to 111, and the 200 series that fold back onto 0 to
-				// 19); a file saved with any other type makes this method return false before
-				// anything else is copied.
-				if ((recuperator.type < 0) || (recuperator.type > 19)) return false; //makra pro typy by nebyla spatna v jednom souboru, nemela by byt zavislost na jedne konkretní verzi knihovny jak rps tak rps_ap
+				// Type codes 0 to 111 are accepted on load, the range the type setter stores (the
+				// 200 series fold back onto 0 to 19); a file saved with any other type makes this
+				// method return false before anything else is copied.
+				if ((recuperator.type < 0) || (recuperator.type > 111)) return false; //makra pro typy by nebyla spatna v jednom souboru, nemela by byt zavislost na jedne konkretní verzi knihovny jak rps tak rps_ap
 				// The type goes first because its setter overwrites package geometry, codes and
 				// nominal pressure drops, and recalculates face velocities from PackageF; the
 				// later width and flow setters then work on the right geometry.
@@ -3457,8 +3455,7 @@ namespace RekPlus
 					warnings.Add(new Message(w.id, w.content));
 				foreach (Message e in recuperator.errors)
 					errors.Add(new Message(e.id, e.content));
-				// The stream is closed only on the success path; every early return false and
-				// every caught exception leaves the FileStream open until finalization.
+				// The stream is also disposed on every early return false and every exception.
 				fileStream.Close();
 
 				return true;
