@@ -245,7 +245,7 @@ namespace RekPlus.Tests
 			Assert.True(loaded.readXml(file));
 			Assert.Equal(22, loaded.type);
 
-			// a rejected file is no longer held open, so it can be opened exclusively
+			// a rejected file is not held open, so it can be opened exclusively
 			rek.temperature_supplyIn = 250;
 			Assert.True(rek.writeXml(file));
 			Assert.False(loaded.readXml(file));
