@@ -1996,7 +1996,7 @@ namespace RekPlus
 			KKa0 = (double)1400 / 100000000;
 			uu = (w_rychl * Dh) / KKa0;
 
-			lambda = (double)0.001;
+			lambda = 0.001;
 
 			dp = (lambda * hust * Math.Pow(w_rychl, 2) * LL) / (Dh * 2);
 			return dp;
