@@ -2156,12 +2156,12 @@ namespace RekPlus
 		public double Solve_T1_out_bezKondenzace(double T1_in, double Air1_in, double cp1, double T2_in, double T2_out, double WaterFlow, double cp2, double Hustota_1, double Hustota_2)
 		{
 			double T1_out;
-			double Air_density = Air1_in * Hustota_1 / 3600;
+			double Air_massFlow = Air1_in * Hustota_1 / 3600;
 			double vodak = WaterFlow / 3600;  //litry za hodinu, jinak na kilo je cislo stejne, je to jakoby kg
 			// For example, with T1_in 20, air flow 3600 and density 1.2 (1.2 kg/s), cp1 1000,
 			// water 100 l/h with cp2 4186 and a 5 K rise, the result is 20 - 581.4 / 1200, which
 			// is about 19.516.
-			T1_out = T1_in - ((vodak * cp2 * (T2_out - T2_in)) / (Air_density * cp1));
+			T1_out = T1_in - ((vodak * cp2 * (T2_out - T2_in)) / (Air_massFlow * cp1));
 			return T1_out;
 		}
 
