@@ -239,10 +239,10 @@ namespace RekPlus_AP
         /// </summary>
         public static double PressureDrop_Definice_2VV(double VzduchMnozstvi, double kk1, double kk2, double kk3, double hustota_vzduchu)
         {
-            double pocit_density = kk1 * VzduchMnozstvi * VzduchMnozstvi + kk2 * VzduchMnozstvi + kk3;
+            double pocit_dp = kk1 * VzduchMnozstvi * VzduchMnozstvi + kk2 * VzduchMnozstvi + kk3;
             // The quadratic fit can dip below zero at low airflow, so negative drops are clipped
             // to zero; hustota_vzduchu is not used.
-            if (pocit_density < 0) return 0; else return pocit_density;
+            if (pocit_dp < 0) return 0; else return pocit_dp;
         }
 
         /// <summary>
